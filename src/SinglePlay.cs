@@ -10,7 +10,7 @@ public class SinglePlay : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        StartCoroutine(Delay());
+        StartCoroutine(PlayVideo());
     }
 
     // Update is called once per frame
@@ -18,7 +18,7 @@ public class SinglePlay : MonoBehaviour
     {
     }
 
-    private IEnumerator Delay()
+    private IEnumerator PlayVideo()
     {
         int SelectedVideo = PlayerPrefs.GetInt("VideoNo");
         videoPlayer = GetComponent<VideoPlayer>();

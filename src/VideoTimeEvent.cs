@@ -13,7 +13,7 @@ public class VideoTimeEvent : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        StartCoroutine(Delay());
+        StartCoroutine(PlayVideos());
     }
 
     // Update is called once per frame
@@ -21,7 +21,7 @@ public class VideoTimeEvent : MonoBehaviour
     {
     }
 
-    private IEnumerator Delay()
+    private IEnumerator PlayVideos()
     {
         videoPlayer = GetComponent<VideoPlayer>();
         videoPlayer.clip = videoClips[0];
